@@ -181,7 +181,7 @@ namespace GARTEBEX.UI.Reports
                 rotateMatrix = Matrix4D.BuildTransformMatrix(upperLeftPosition, offSet, 0.0, gridScale, -gridScale, 270.0);
             }
 
-            Point3D[] transGridPoints = new Point3D[5];
+            Point3D[] transGridPoints = new Point3D[4];
             SolidBrush redBrush = new SolidBrush(Color.Red);
             SolidBrush greenBrush = new SolidBrush(Color.Green);
             foreach (GridData gridData in gridList)

@@ -1064,20 +1064,12 @@ namespace GARTEBEX.UI.Reports
                 errorToler *= 0.001;
             }
 
-            var minX = System.Math.Min(_originalDataOfCalculations.Min((v) => v.X), info.GridData.Min((v) => v.PointData.X));
-            var maxX = System.Math.Max(_originalDataOfCalculations.Max((v) => v.X), info.GridData.Max((v) => v.PointData.X));
-            var dx = maxX - minX;
-            Func<double, double, double> val = (a, b) =>
-            {
-                return a + b * dx;
-            };
-            var dictionary = _originalDataOfCalculations.Select((data, index) => new {data, index})
-                .ToDictionary((x) => val.Invoke(x.data.X, x.data.Y), (x) => x.index);
+            var dictionary = _originalDataOfCalculations.ToLookup((x) => Tuple.Create(x.X, x.Y));
             foreach (var gridData in info.GridData)
             {
-                OriginalDataOfCalculation item = null;
-                if (dictionary.TryGetValue(val.Invoke(gridData.PointData.X, gridData.PointData.Y), out var index))
-                    item = _originalDataOfCalculations[index];
+                // Neighbouring cells may select the same point: each cell takes its own row, the first not yet set.
+                var item = dictionary[Tuple.Create(gridData.PointData.X, gridData.PointData.Y)]
+                    .FirstOrDefault((x) => string.IsNullOrEmpty(x.SettingName));
                 if (item == null) continue;
                 item.SettingName = standardSetting.Name;
                 if (!double.IsNaN(item.Error))

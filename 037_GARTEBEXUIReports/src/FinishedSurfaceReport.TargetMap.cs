@@ -52,10 +52,11 @@ namespace GARTEBEX.UI.Reports
             {
                 Point3D planViewCenter = new Point3D((minX + maxX) / 2, (minY + maxY) / 2, 0.0);
                 reportExtentToCameraMatrix = Matrix4D.BuildTransformMatrix(planViewCenter, planViewCenter, -(ViewDirection.Angle - (Math.PI / 2)), Math.PI, Math.PI, Math.PI);
-                // Resetting to zero means the rotated extents always include the plan center
+                // Resetting to the plan center means the rotated extents always include the plan center
                 // itself, so a grid lying wholly to one side still yields a range that spans the
                 // center.
-                maxX = maxY = minX = minY = 0.0;
+                maxX = minX = planViewCenter.X;
+                maxY = minY = planViewCenter.Y;
                 AddCornerToLimit = delegate(Point3D corner)
                                   {
                                       if (corner.X > maxX) maxX = corner.X;
